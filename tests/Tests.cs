@@ -19,29 +19,29 @@ public class Tests
 		Assert.Equal("True True True True", Program.Parts(lift));
 	}
 
-	// Once clear, two OnGUI calls: two clicks, one ad.
+	// Once clear, two OnGUI calls: one ad, and a click only while SoundOn is "True".
 	[Theory]
-	[InlineData(0.67f, 0.73f, 5, "True", 2)] // Next
-	[InlineData(0.44f, 0.73f, 3, "True", 2)] // Replay
-	[InlineData(0.55f, 0.46f, 1, "True", 2)] // Menu
-	[InlineData(0.55f, 0.46f, 1, "true", 0)]
-	public void LevelClearScreenAndItsButtons(float x, float y, int level, string soundOn, int clicks)
+	[InlineData(0.67f, 0.73f, 5)] // Next
+	[InlineData(0.44f, 0.73f, 3)] // Replay
+	[InlineData(0.55f, 0.46f, 1)] // Menu
+	public void LevelClearScreenAndItsButtons(float x, float y, int level)
 	{
 		Screen.width = 800;
 		Screen.height = 600;
 		GUI.click = (x * 800, y * 600);
 		Application.loadedLevel = 3;
-		PlayerPrefs.SetString("SoundOn", soundOn);
 		PlayerPrefs.SetString("level2cleared", "");
 		playerfire3 fire = Program.MakeLevelClear();
 		fire.gameObject.SendMessage("OnGUI");
 		Assert.Equal("", output.ToString());
 		fire.done.levelClear = true;
+		PlayerPrefs.SetString("SoundOn", "True");
 		fire.gameObject.SendMessage("OnGUI");
+		PlayerPrefs.SetString("SoundOn", "true");
 		fire.gameObject.SendMessage("OnGUI");
 		Assert.Equal(1, Count("Interstitial ad shown"));
 		Assert.Equal(2, Count("Loaded level " + level));
-		Assert.Equal(clicks, Count("Click played"));
+		Assert.Equal(1, Count("Click played"));
 		Assert.True(playerfire3.goToNext);
 		Assert.False(fire.LiftAudio.enabled || fire.LiftAudio1.enabled || fire.LiftAudio2.enabled);
 		Assert.Equal("true", PlayerPrefs.GetString("level2cleared"));
