@@ -47,8 +47,6 @@ public class Program
 		lift.gameObject.SendMessage("OnTriggerExit", player);
 		Console.WriteLine("Player left, lift on: " + Parts(lift));
 		playerfire3 fire = MakeLevelClear();
-		fire.gameObject.SendMessage("OnGUI");
-		Console.WriteLine("Level clear now");
 		fire.done.levelClear = true;
 		GUI.click = (float.Parse(args[2]), float.Parse(args[3]));
 		fire.gameObject.SendMessage("OnGUI");

@@ -64,7 +64,7 @@ public class playerfire3 : MonoBehaviour {
     {
         Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Large);
         Handheld.StartActivityIndicator();
-        DoSomething();
+        StartCoroutine(DoSomething());
 
     }
 	

@@ -25,7 +25,7 @@ public class GameObject
 
 public class Component { public GameObject gameObject; public AudioSource audio => gameObject.GetComponent<AudioSource>(); }
 public class Behaviour : Component { public bool enabled = true; }
-public class MonoBehaviour : Behaviour { public static void print(object message) => Console.WriteLine(message); }
+public class MonoBehaviour : Behaviour { public static void print(object message) => Console.WriteLine(message); public void StartCoroutine(System.Collections.IEnumerator routine) => routine.MoveNext(); }
 public class Collider : Component { public bool enabled = true; }
 public class BoxCollider : Collider { }
 public class SphereCollider : Collider { }
