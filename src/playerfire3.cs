@@ -89,7 +89,7 @@ public class playerfire3 : MonoBehaviour {
             LiftAudio2.enabled = false;
             print("Equal Zero");
             goToNext = true;
-            GUI.DrawTexture(new Rect(SW * 0f, SH * 0f, SW * 1, SH * 1), levelClear);
+            GUI.DrawTexture(new Rect(0, 0, SW, SH), levelClear);
             // The click plays only when "SoundOn" is exactly "True".
             if (GUI.Button(new Rect(SW * 0.62f, SH * 0.68f, SW * 0.1f, SH * 0.1f), string.Empty, gameCleardSkin.customStyles[2])) { if (PlayerPrefs.GetString("SoundOn") == "True") { audio.PlayOneShot(buttonClick, 2.0F); } Load(); Application.LoadLevel(1 + 4); }
             if (GUI.Button(new Rect(SW * 0.39f, SH * 0.68f, SW * 0.1f, SH * 0.1f), string.Empty, gameCleardSkin.customStyles[1])) { if (PlayerPrefs.GetString("SoundOn") == "True") { audio.PlayOneShot(buttonClick, 2.0F); } Application.LoadLevel(Application.loadedLevel); }
