@@ -55,7 +55,7 @@ public class playerfire3 : MonoBehaviour {
 
 
 
-    IEnumerator DoSomething()
+    IEnumerator WaitOneSecond()
     {
         yield return new WaitForSeconds(1f);
     }
@@ -64,7 +64,7 @@ public class playerfire3 : MonoBehaviour {
     {
         Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Large);
         Handheld.StartActivityIndicator();
-        StartCoroutine(DoSomething());
+        StartCoroutine(WaitOneSecond());
 
     }
 	
